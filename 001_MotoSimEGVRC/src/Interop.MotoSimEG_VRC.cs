@@ -844,6 +844,14 @@ namespace MotoSimEG_VRC
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(15)]
         public virtual extern void Repaint();
+
+        public virtual extern Cell Cell { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern IRibbonMgr RibbonManager { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        public virtual extern int ScreenUpdating { [MethodImpl(MethodImplOptions.InternalCall)] get; [MethodImpl(MethodImplOptions.InternalCall)] set; }
+
+        public virtual extern int Hwnd { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [ComImport, Guid("D162F8CE-C43B-4E69-A137-C4A500CD5B87")]
@@ -886,6 +894,8 @@ namespace MotoSimEG_VRC
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(20)]
         public virtual extern void RebootController([In, MarshalAs(UnmanagedType.BStr)] string bstrControllerName, [In] int nMode);
+
+        public virtual extern IControllers Controllers { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
     
     /// <summary>
@@ -1207,5 +1217,19 @@ namespace MotoSimEG_VRC
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(15)]
         void Repaint();
+
+        /// <summary>
+        /// The open cell, or null while no cell is open.
+        /// </summary>
+        Cell Cell { get; }
+
+        IRibbonMgr RibbonManager { get; }
+
+        int ScreenUpdating { get; set; }
+
+        /// <summary>
+        /// Handle of the application's main window.
+        /// </summary>
+        int Hwnd { get; }
     }
 }
