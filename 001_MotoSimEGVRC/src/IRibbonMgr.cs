@@ -11,7 +11,7 @@ namespace MotoSimEG_VRC
 		/// </summary>
 		int AddCategory(int pluginID, string categoryName, string smallBitmapFile, string largeBitmapFile);
 
-		int AddButton(int pluginID, int categoryID, string panelName, string buttonName, string toolTip, string bitmapFile, int imageIndex, int buttonStyle, string clickFunction, string enableCheckFunction);
+		void AddButton(int pluginID, int categoryID, string panelName, string buttonName, string toolTip, string bitmapFile, int imageIndex, int buttonStyle, string clickFunction, string enableCheckFunction);
 
 		void RemoveCategory(int pluginID, int categoryID);
 	}
