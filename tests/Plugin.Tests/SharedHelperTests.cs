@@ -45,7 +45,8 @@ namespace Plugin.Tests
         [Fact]
         public void TypesHelperMapsKeysTypesAndTypeCodes()
         {
-            Assert.Equal(new[] { typeof(bool), typeof(int), typeof(double), typeof(double), typeof(double) }, new[] { "B", "I", "D", "R", "X" }.Select(TypesHelper.GetTypeByKey));
+            Assert.Equal(new[] { typeof(byte), typeof(int), typeof(double), typeof(double), typeof(double) }, new[] { "B", "I", "D", "R", "X" }.Select(TypesHelper.GetTypeByKey));
+            Assert.All(new[] { "B", "I", "D", "R" }, x => Assert.Equal(TypesHelper.GetStringTypeByKey(x), TypesHelper.GetStringByType(TypesHelper.GetTypeByKey(x))));
             Assert.Equal(new[] { "Byte", "Integer", "Real", "Real", "Real" }, new[] { "B", "I", "D", "R", null }.Select(TypesHelper.GetStringTypeByKey));
             Assert.Equal(new[] { "Boolean", "Integer", "Integer", "Real", "Real", "Byte", "String", "Real", "Real" },
                 new[] { typeof(bool), typeof(long), typeof(DayOfWeek), typeof(double), typeof(decimal), typeof(byte), typeof(string), typeof(float), null }.Select(TypesHelper.GetStringByType));

@@ -9,7 +9,7 @@ namespace Plugin.Shared.Helpers
             switch (key)
             {
                 case "B":
-                    return typeof(bool);
+                    return typeof(byte);
                 case "I":
                     return typeof(int);
                 case "D":
