@@ -729,8 +729,24 @@ namespace MotoSimEG_VRC
 		/// </summary>
 		public void Dispose()
 		{
-			// Only suppresses finalization. Subscriptions are ended through the event remove
-			// accessors.
+			// Unadvises every sink still listed and releases the connection point, so the server
+			// stops calling handlers of a disposed provider.
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (IAppEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+					m_ConnectionPoint = null;
+					m_aEventSinkHelpers = null;
+				}
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
 			System.GC.SuppressFinalize(this);
 		}
 	}
