@@ -143,9 +143,9 @@ namespace Plugin.YaskawaVRC.Connectivity
                     foreach (IController controller in _application.Cell.Controllers)
                     {
                         string controllerName = controller.Type;
-                        // Matches by substring, so a configured type that contains the
-                        // controller's type is accepted; the first match wins.
-                        ControllerConfigModel controllerConfig = _config?.Controllers.FirstOrDefault(x => x.Type.Contains(controllerName));
+                        // Matches the whole type name, so another type that only contains the
+                        // controller's type is not taken; the first match wins.
+                        ControllerConfigModel controllerConfig = _config?.Controllers.FirstOrDefault(x => x.Type == controllerName);
 
                         var c = new RobotConfig();
                         // Controllers with no matching configuration still report their robots,
