@@ -10,7 +10,7 @@ namespace MotoSimEG_VRC
 	/// </summary>
 	[
 	ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None),
-	TypeLibTypeAttribute((System.Int16)System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)
+	TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)
 	]
 	public sealed class IAppEvents_SinkHelper : IAppEvents
 	{
@@ -783,10 +783,10 @@ namespace MotoSimEG_VRC
     /// パブリック イベントが提供されます。 
     /// </summary>
     [ComImport]
-    [ClassInterface((short)0)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("MotoSimEG_VRC.IAppEvents\0\0")]
     [Guid("D88A5779-11FF-4666-A554-B0EBC2274671")]
-    [TypeLibType((short)2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class ApplicationClass : IApplication, Application, IAppEvents_Event
     {
         /// <summary>
@@ -871,7 +871,7 @@ namespace MotoSimEG_VRC
     }
 
     [ComImport, Guid("D162F8CE-C43B-4E69-A137-C4A500CD5B87")]
-    [ClassInterface((short)0), TypeLibType((short)2)]
+    [ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class CellClass : ICell, Cell
     {
         /// <summary>
@@ -1137,7 +1137,7 @@ namespace MotoSimEG_VRC
     /// Define the IAlarm interface.
     /// </summary>
     [ComImport]
-    [TypeLibType((short)4288)]
+    [TypeLibType(4288)]
     [Guid("B1C4D75B-CDF7-49AE-9683-026FE7455FEC")]
     public interface IAlarm
     {
@@ -1171,7 +1171,7 @@ namespace MotoSimEG_VRC
     /// </summary>
     [ComImport]
 	[Guid("12FEB4C9-9F65-48A4-AE05-8E87B3779D88")]
-    [TypeLibType((short)4288)]
+    [TypeLibType(4288)]
 	public interface IAppEvents
     {
         /// <summary>
@@ -1208,7 +1208,7 @@ namespace MotoSimEG_VRC
     }
 
     [ComImport]
-    [TypeLibType((short)4288)]
+    [TypeLibType(4288)]
     [Guid("63A76139-086F-4A24-816A-F40BABBBEAC1")]
     public interface IApplication
     {

@@ -11,7 +11,7 @@ namespace MotoSimEG_VRC
     /// removing members here shifts every later slot and makes calls land on the wrong native
     /// method.
     /// </summary>
-    [ComImport, Guid("5F98DE48-CD27-46AC-8573-DB41E6610084"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("5F98DE48-CD27-46AC-8573-DB41E6610084"), TypeLibType(4288)]
     public interface IJob
     {
         [DispId(1)]
@@ -65,15 +65,15 @@ namespace MotoSimEG_VRC
     /// The managed IEnumerable base exists only so that foreach works. GetEnumerator below replaces
     /// the inherited member and occupies the first slot.
     /// </summary>
-    [ComImport, TypeLibType(((short) 4288)), Guid("F0D725FD-FE99-4DF4-B440-A94F6D595A0D")]
+    [ComImport, TypeLibType(4288), Guid("F0D725FD-FE99-4DF4-B440-A94F6D595A0D")]
     public interface IControllers : IEnumerable
     {
         /// <summary>
-        /// DispId -4 is the standard new-enumerator id, and TypeLibFunc 1 marks it restricted. The
+        /// DispId -4 is the standard new-enumerator id, and FRestricted marks it restricted. The
         /// custom marshaler wraps the IEnumVARIANT returned by the object as an IEnumerator, so
         /// items arrive as object and need a cast to IController.
         /// </summary>
-        [DispId(-4), TypeLibFunc(((short) 1)), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        [DispId(-4), TypeLibFunc(TypeLibFuncFlags.FRestricted), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
         new IEnumerator GetEnumerator();
         /// <summary>
@@ -100,7 +100,7 @@ namespace MotoSimEG_VRC
         IController Get([In, MarshalAs(UnmanagedType.BStr)] string controllerName);
     }
 
-    [ComImport, Guid("82029FC2-2FDD-4832-B3EA-FAE50EB5C785"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("82029FC2-2FDD-4832-B3EA-FAE50EB5C785"), TypeLibType(4288)]
     public interface IController
     {
         [DispId(1)]
@@ -144,24 +144,24 @@ namespace MotoSimEG_VRC
         /// This property is set-only. Reading it is not possible through this interface, so callers
         /// must track the value themselves.
         /// </summary>
-        [DispId(0x10)]
+        [DispId(16)]
         int ShowPendant {
             [param: In]set;
         }
-        [DispId(0x11)]
+        [DispId(17)]
         IHwSignal HwSignal { [return: MarshalAs(UnmanagedType.Interface)] get; }
-        [DispId(0x12)]
+        [DispId(18)]
         IAlarm Alarm { [return: MarshalAs(UnmanagedType.Interface)] get; }
         /// <summary>
         /// This property is set-only, like ShowPendant.
         /// </summary>
-        [DispId(0x13)]
+        [DispId(19)]
         int ShowPositionPanel {
             [param: In]set;
         }
     }
 
-    [ComImport, Guid("95A0627E-3FB8-489B-AC5F-98A10B096765"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("95A0627E-3FB8-489B-AC5F-98A10B096765"), TypeLibType(4288)]
     public interface IFile
     { 
         [DispId(1)]
@@ -175,7 +175,7 @@ namespace MotoSimEG_VRC
         void LoadFile([In, MarshalAs(UnmanagedType.BStr)] string filePath, [In, MarshalAs(UnmanagedType.BStr)] string loadFileName);
     }
 
-    [ComImport, TypeLibType(((short) 4288)), Guid("F3C53F87-77E4-4A10-910F-6B5B3273E9B2")]
+    [ComImport, TypeLibType(4288), Guid("F3C53F87-77E4-4A10-910F-6B5B3273E9B2")]
     public interface IIO
     { 
         [DispId(1)]
@@ -186,7 +186,7 @@ namespace MotoSimEG_VRC
         void SetData([In] int address, [In] int data);
     }
 
-    [ComImport, Guid("F966E9C2-B25A-47D6-940B-E76D74CAF47C"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("F966E9C2-B25A-47D6-940B-E76D74CAF47C"), TypeLibType(4288)]
     public interface IHwSignal
     { 
         [DispId(1)]
@@ -201,7 +201,7 @@ namespace MotoSimEG_VRC
         int Estop { get; [param: In]set; }
     }
 
-    [ComImport, Guid("98714E8B-7B56-4C5A-90A8-4DC414EC38E0"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("98714E8B-7B56-4C5A-90A8-4DC414EC38E0"), TypeLibType(4288)]
     public interface IEdge
     { 
         [DispId(1)]
@@ -210,7 +210,7 @@ namespace MotoSimEG_VRC
         double LEN { get; }
     }
 
-    [ComImport, Guid("5AE7975B-E447-40F1-B812-357C9CA029CC"), TypeLibType(((short) 4288))]
+    [ComImport, Guid("5AE7975B-E447-40F1-B812-357C9CA029CC"), TypeLibType(4288)]
     public interface IFace
     { 
         [DispId(1)]
