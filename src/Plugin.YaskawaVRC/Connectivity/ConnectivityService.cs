@@ -49,11 +49,10 @@ namespace Plugin.YaskawaVRC.Connectivity
                 Ports = { new global::Grpc.Core.ServerPort("localhost", item.Port, global::Grpc.Core.ServerCredentials.Insecure) }
             };
             // The update flag is applied to every controller in the cell, not only those tied to
-            // this port, so the last added item decides it. A null VrcUpdate counts as enabled and
-            // sets 1.
+            // this port, so the last added item decides it.
             if(_application?.Cell != null)
                 foreach (IController controller in _application.Cell.Controllers)
-                    controller.VrcUpdate = (item.VrcUpdate != false) ? 1 : 0;
+                    controller.VrcUpdate = item.VrcUpdate ? 1 : 0;
 
 
             // The server is started before the item is recorded, so if Start throws the item is
@@ -142,24 +141,24 @@ namespace Plugin.YaskawaVRC.Connectivity
                 {
                     foreach (IController controller in _application.Cell.Controllers)
                     {
-                        string controllerName = controller.Type;
+                        string controllerType = controller.Type;
                         // Matches the whole type name, so another type that only contains the
                         // controller's type is not taken; the first match wins.
-                        ControllerConfigModel controllerConfig = _config?.Controllers.FirstOrDefault(x => x.Type == controllerName);
+                        ControllerConfigModel controllerConfig = _config?.Controllers.FirstOrDefault(x => x.Type == controllerType);
 
-                        var c = new RobotConfig();
+                        var robotConfig = new RobotConfig();
                         // Controllers with no matching configuration still report their robots,
                         // with an empty config.
                         if (controllerConfig != null)
                         {
-                            c.Variables.AddRange(controllerConfig.Variables.Select(x => new RobotVariableConfig { Count = x.Count, Key = x.Key, Type = x.Type }));
-                            c.Ios.AddRange(controllerConfig.IO.Select(x => new RobotIOConfig { Count = x.Count, Type = x.Type, Name = x.Name, StartIndex = x.StartIndex, Readonly = x.Readonly }));
-                            c.Movements.AddRange(Plugin.Shared.Constants.Constants.MovementNames.Select(x => new RobotMovementConfig { AxisName = x }));
+                            robotConfig.Variables.AddRange(controllerConfig.Variables.Select(x => new RobotVariableConfig { Count = x.Count, Key = x.Key, Type = x.Type }));
+                            robotConfig.Ios.AddRange(controllerConfig.IO.Select(x => new RobotIOConfig { Count = x.Count, Type = x.Type, Name = x.Name, StartIndex = x.StartIndex, Readonly = x.Readonly }));
+                            robotConfig.Movements.AddRange(Plugin.Shared.Constants.Constants.MovementNames.Select(x => new RobotMovementConfig { AxisName = x }));
                         }
 
                         // All robots on one controller share the same config instance.
                         foreach (IRobot robot in controller.Robots)
-                            readConfigResponse.RobotsConfigs.Add(new ControllerRobotConfig { Name = robot.Name, ContollerType = controllerName, Config = c });
+                            readConfigResponse.RobotsConfigs.Add(new ControllerRobotConfig { Name = robot.Name, ContollerType = controllerType, Config = robotConfig });
                     }
                 }
 
@@ -179,10 +178,9 @@ namespace Plugin.YaskawaVRC.Connectivity
                 IEnumerable<IGrouping<string, VariableInfo>> robotGroups = request.Variables.GroupBy(x => x.RobotName);
                 var results = new List<VariableReadResult>();
                 foreach (IGrouping<string, VariableInfo> robotGroup in robotGroups)
-                    foreach (IGrouping<VariableGroup, VariableInfo> groupGroup in robotGroup.GroupBy(x => x.VariableGroup).ToList())
+                    foreach (IGrouping<VariableGroup, VariableInfo> variableGroup in robotGroup.GroupBy(x => x.VariableGroup).ToList())
                     {
-                        IEnumerable<VariableReadResult> result = ReadVariablesByGroup(robotGroup.Key, groupGroup.Key, groupGroup.ToList());
-                        results.AddRange(result);
+                        results.AddRange(ReadVariablesByGroup(robotGroup.Key, variableGroup.Key, variableGroup.ToList()));
                     }
 
                 readVariablesResponse.Results.AddRange(results);
@@ -197,10 +195,9 @@ namespace Plugin.YaskawaVRC.Connectivity
                 IEnumerable<IGrouping<string, VariableChange>> robotGroups = request.VariablesToWrite.GroupBy(x => x.VariableInfo.RobotName);
                 var results = new List<VariableWriteResult>();
                 foreach (IGrouping<string, VariableChange> robotGroup in robotGroups)
-                    foreach (IGrouping<VariableGroup, VariableChange> groupGroup in robotGroup.GroupBy(x => x.VariableInfo.VariableGroup).ToList())
+                    foreach (IGrouping<VariableGroup, VariableChange> variableGroup in robotGroup.GroupBy(x => x.VariableInfo.VariableGroup).ToList())
                     {
-                        IEnumerable<VariableWriteResult> result = WriteVariablesByGroup(robotGroup.Key, groupGroup.Key, groupGroup.ToList());
-                        results.AddRange(result);
+                        results.AddRange(WriteVariablesByGroup(robotGroup.Key, variableGroup.Key, variableGroup.ToList()));
                     }
 
                 writeVariablesResponse.Results.AddRange(results);
