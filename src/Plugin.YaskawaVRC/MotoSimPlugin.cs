@@ -128,11 +128,11 @@ namespace Plugin.YaskawaVRC
             iRibbon = app.RibbonManager;
 
             // Creating temporary files to store bitmaps, which are used to show ribbon icons.
-            var bitmapPath = new BitmapIcon();
+            var bitmapIcon = new BitmapIcon();
             // The ribbon API takes bitmap file paths, not images, so each icon is written to a
             // temporary file first.
-            string smallBitmap = bitmapPath.CreateFile(Properties.Resources.RibbonIconSmall1);
-            string largeBitmap = bitmapPath.CreateFile(Properties.Resources.RibbonIconLarge1);
+            string smallBitmap = bitmapIcon.CreateFile(Properties.Resources.RibbonIconSmall1);
+            string largeBitmap = bitmapIcon.CreateFile(Properties.Resources.RibbonIconLarge1);
 
             // Adding new ribbon category.
             // GrpID1 is a unique ID of the added ribbon category. It is required for add new ribbon buttons on this category.
@@ -142,7 +142,7 @@ namespace Plugin.YaskawaVRC
             iRibbon.AddButton(PluginID, GrpID1, "Connectivity", "VC Integration", "TelveVo Integration", "", 0, 0, "ShowConnectivityView", "EnableCheckConnectivityView");
 
             // Deleting temporary bitmap files.
-            bitmapPath.CleanFiles();
+            bitmapIcon.CleanFiles();
 
             return true; // The ribbon has been added successfully
         }

@@ -175,8 +175,7 @@ namespace Plugin.YaskawaVRC.Extensions
                         int index;
                         if (int.TryParse(varName.Remove(0, 1), out index))
                         {
-                            var value = item.Value.DoubleValue;
-                            variables.SetData(firstChar, index, value);
+                            variables.SetData(firstChar, index, item.Value.DoubleValue);
                             retList.Add(new VariableWriteResult()
                             {
                                 VariableInfo = item.VariableInfo,

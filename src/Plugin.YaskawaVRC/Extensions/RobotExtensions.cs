@@ -99,9 +99,9 @@ namespace Plugin.YaskawaVRC.Extensions
         /// </summary>
         public static IRobot GetRobotByName(this IApplication application, string name)
         {
-            foreach (IController cell in application.Cell.Controllers)
+            foreach (IController controller in application.Cell.Controllers)
             {
-                foreach (IRobot robot in cell.Robots)
+                foreach (IRobot robot in controller.Robots)
                 {
                     if (robot.Name == name)
                     {

@@ -18,7 +18,7 @@ namespace Plugin.YaskawaVRC.Views
 
         private readonly IConnectivityService _connectivityService;
 
-        internal ConnectivityView(MotoSimEG_VRC.Application motoSimObj, IConnectivityService connectivityService, ConfigModel _configuration)
+        internal ConnectivityView(MotoSimEG_VRC.Application motoSimObj, IConnectivityService connectivityService, ConfigModel configuration)
         {
             app = motoSimObj;
             _connectivityService = connectivityService;
@@ -31,7 +31,7 @@ namespace Plugin.YaskawaVRC.Views
             SetWindowLong(this.Handle, -8, vWindow);
             InitializeComponent();
             // A missing or non-positive DefaultPort leaves the port box empty.
-            var defaultPort = _configuration?.ServerConfiguration?.DefaultPort;
+            var defaultPort = configuration?.ServerConfiguration?.DefaultPort;
             if(defaultPort != null && defaultPort > 0 )
             {
                 this.cmbPort.Text = defaultPort.Value.ToString();
@@ -74,12 +74,12 @@ namespace Plugin.YaskawaVRC.Views
             // A port that already has a connection is ignored, so one port never gets two servers.
             if (!_connectivityService.HasConnection(port))
             {
-                ConnectivityItem itemConnectivity = new ConnectivityItem()
+                ConnectivityItem connectivityItem = new ConnectivityItem()
                 {
                     Port = port,
                     VrcUpdate = vrcUpdate
                 };
-                _connectivityService.AddConnection(itemConnectivity);
+                _connectivityService.AddConnection(connectivityItem);
                 checkConnectionBtn();
             }
         }
