@@ -3,8 +3,8 @@ using MotoSimEG_VRC;
 namespace Plugin.YaskawaVRC.Models
 {
     /// <summary>
-    /// Each getter returns a new struct with its arrays already sized, for the COM calls that need
-    /// them allocated. Pulse has 8 axes and the other structs have 6.
+    /// Each getter returns a new struct with its arrays already sized by DefSize, for the COM calls
+    /// that need them allocated.
     /// </summary>
     class MotoStruct
     {
@@ -14,7 +14,7 @@ namespace Plugin.YaskawaVRC.Models
             get
             {
                 PartData partData;
-                partData.data = new double[6];
+                partData.data = new double[(int)DefSize.PART_DATA];
                 return partData;
             }
         }
@@ -24,7 +24,7 @@ namespace Plugin.YaskawaVRC.Models
             get
             {
                 Position position;
-                position.data = new double[6];
+                position.data = new double[(int)DefSize.POSITION_DATA];
                 return position;
             }
         }
@@ -34,7 +34,7 @@ namespace Plugin.YaskawaVRC.Models
             get
             {
                 Pulse pulse;
-                pulse.data = new double[8];
+                pulse.data = new double[(int)DefSize.PULSE_DATA];
                 return pulse;
             }
         }
@@ -44,10 +44,10 @@ namespace Plugin.YaskawaVRC.Models
             get
             {
                 ToolData toolData;
-                toolData.data = new double[6];
+                toolData.data = new double[(int)DefSize.TOOL_POSITION];
                 // Gravity and inertia hold three components each.
-                toolData.gravity = new double[3];
-                toolData.inertia = new double[3];
+                toolData.gravity = new double[(int)DefSize.TOOL_GRAVITY];
+                toolData.inertia = new double[(int)DefSize.TOOL_INERTIA];
                 toolData.weight = 0;
                 return toolData;
             }
@@ -58,7 +58,7 @@ namespace Plugin.YaskawaVRC.Models
             get
             {
                 UserFrameData userFrameData;
-                userFrameData.data = new double[6];
+                userFrameData.data = new double[(int)DefSize.USERFRAME_DATA];
                 return userFrameData;
             }
         }
