@@ -4,9 +4,7 @@ namespace MotoSimEG_VRC
 	using System.Runtime.InteropServices;
 
 	/// <summary>
-	/// ＜summary＞
 	/// IAppEvents イベント シンク ヘルパー クラス。
-	/// ＜/summary＞
 	/// </summary>
 	[
 	ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None),
@@ -15,65 +13,47 @@ namespace MotoSimEG_VRC
 	public sealed class IAppEvents_SinkHelper : IAppEvents
 	{
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_DestroyNotifyEventHandler m_DestroyNotifyDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_FileOpenNotifyEventHandler m_FileOpenNotifyDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_FileCloseNotifyEventHandler m_FileCloseNotifyDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_FileSaveNotifyEventHandler m_FileSaveNotifyDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_JobPlaybackStartEventHandler m_JobPlaybackStartDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_JobPlaybackEndEventHandler m_JobPlaybackEndDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents イベントの 1 つ以上のメソッドによって選択された元のデリゲート。
-		/// ＜/summary＞
 		/// </summary>
 		public IAppEvents_CollisionNotifyEventHandler m_CollisionNotifyDelegate;
 
 		/// <summary>
-		/// ＜summary＞
 		/// この IAppEvents イベント シンクの ID Cookie。
-		/// ＜/summary＞
 		/// </summary>
 		public int m_dwCookie;
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::DestroyNotify メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void DestroyNotify()
 		{
@@ -87,9 +67,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileOpenNotify メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void FileOpenNotify()
 		{
@@ -103,9 +81,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileCloseNotify メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void FileCloseNotify()
 		{
@@ -118,9 +94,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileSaveNotify メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void FileSaveNotify()
 		{
@@ -133,9 +107,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::JobPlaybackStart メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void JobPlaybackStart()
 		{
@@ -148,9 +120,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::JobPlaybackEnd メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void JobPlaybackEnd()
 		{
@@ -163,9 +133,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::CollisionNotify メソッドの実装。
-		/// ＜/summary＞
 		/// </summary>
 		public void CollisionNotify()
 		{
@@ -195,9 +163,7 @@ namespace MotoSimEG_VRC
 		}
 	}
 	/// <summary>
-	/// ＜summary＞
 	/// IAppEvents イベント用のイベント プロバイダ クラス。
-	/// ＜/summary＞
 	/// </summary>
 	internal sealed class IAppEvents_EventProvider : IAppEvents_Event, System.IDisposable
 	{
@@ -228,9 +194,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::DestroyNotify に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_DestroyNotifyEventHandler DestroyNotify
 		{
@@ -320,9 +284,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileOpenNotify に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_FileOpenNotifyEventHandler FileOpenNotify
 		{
@@ -386,9 +348,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileCloseNotify に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_FileCloseNotifyEventHandler FileCloseNotify
 		{
@@ -452,9 +412,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::FileSaveNotify に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_FileSaveNotifyEventHandler FileSaveNotify
 		{
@@ -518,9 +476,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::JobPlaybackStart に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_JobPlaybackStartEventHandler JobPlaybackStart
 		{
@@ -584,9 +540,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::JobPlaybackEnd に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_JobPlaybackEndEventHandler JobPlaybackEnd
 		{
@@ -650,9 +604,7 @@ namespace MotoSimEG_VRC
 		}
 
 		/// <summary>
-		/// ＜summary＞
 		/// IAppEvents::CollisionNotify に対するパブリック イベント。
-		/// ＜/summary＞
 		/// </summary>
 		public event IAppEvents_CollisionNotifyEventHandler CollisionNotify
 		{
@@ -790,51 +742,37 @@ namespace MotoSimEG_VRC
     public class ApplicationClass : IApplication, Application, IAppEvents_Event
     {
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::DestroyNotify に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_DestroyNotifyEventHandler DestroyNotify;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::FileOpenNotify に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_FileOpenNotifyEventHandler FileOpenNotify;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::FileCloseNotify に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_FileCloseNotifyEventHandler FileCloseNotify;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::FileSaveNotify に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_FileSaveNotifyEventHandler FileSaveNotify;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::JobPlaybackStart に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_JobPlaybackStartEventHandler JobPlaybackStart;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::JobPlaybackEnd に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_JobPlaybackEndEventHandler JobPlaybackEnd;
 
         /// <summary>
-        /// ＜summary＞
         /// IAppEvents::CollisionNotify に対するパブリック イベント。
-        /// ＜/summary＞
         /// </summary>
         public virtual extern event IAppEvents_CollisionNotifyEventHandler CollisionNotify;
 
